@@ -40,7 +40,7 @@ namespace UnityEngine.Cloud.Analytics {
         }
 
         public void setResponse(int statusCode, string statusMessage, byte[] bytes, string error, Dictionary<string, string> responseHeaders) {
-            if (m_Bytes != null && m_Error != null) {
+            if (bytes != null && error != null) {
                 throw new System.ApplicationException("Only set one of bytes or error");
             }
             m_Bytes = bytes;
