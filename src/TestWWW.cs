@@ -35,8 +35,7 @@ namespace UnityEngine.Cloud.Analytics {
         }
 
         public void setResponse(int statusCode, string statusMessage, string body, string error, Dictionary<string, string> responseHeaders) {
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
-            setResponse(statusCode, statusMessage, bytes, error, responseHeaders);
+            setResponse(statusCode, statusMessage, Encoding.UTF8.GetBytes(body), error, responseHeaders);
         }
 
         public void setResponse(int statusCode, string statusMessage, byte[] bytes, string error, Dictionary<string, string> responseHeaders) {
@@ -48,8 +47,7 @@ namespace UnityEngine.Cloud.Analytics {
             if (responseHeaders != null) {
                 m_ResponseHeaders = responseHeaders;
             }
-            string statusLine = "HTTP/1.0 " + statusCode + " " + statusMessage;
-            m_ResponseHeaders.Add("STATUS", statusLine);
+            m_ResponseHeaders.Add("STATUS", "HTTP/1.0 " + statusCode + " " + statusMessage);
         }
 
         public override void Dispose() {
